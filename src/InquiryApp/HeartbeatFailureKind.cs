@@ -1,0 +1,22 @@
+using System.Net.Http;
+using System.Net.NetworkInformation;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace InquiryApp
+{
+    /// <summary>
+    /// Outcome of a device check-in; None means success, caller chooses retry, back-off or lockout.
+    /// </summary>
+    public enum HeartbeatFailureKind
+    {
+        None,
+        TemporaryNetworkFailure,
+        Timeout,
+        ServerUnavailable,
+        RateLimited,
+        AuthenticationRejected,
+        DeviceRevoked,
+        UnknownFailure
+    }
+}
