@@ -17,6 +17,8 @@ namespace InquiryApp
         RateLimited,
         AuthenticationRejected,
         DeviceRevoked,
+        SessionRejected,
+        ServerRejected,
         UnknownFailure
     }
 }

@@ -53,15 +53,15 @@ namespace InquiryApp
         /// Builds a failed result; Success stays false and the token fields stay null. The ex
         /// argument is never read, so exception details never reach the result.
         /// </summary>
-        public static AuthResult Fail(string error, bool transient, int? status,
+        public static AuthResult Fail(string error, bool isTransientFailure = false, int? statusCode = null,
                                       Exception ex = null, string code = null)
         {
             return new AuthResult
             {
                 Success = false,
                 Error = error,
-                IsTransientFailure = transient,
-                HttpStatusCode = status,
+                IsTransientFailure = isTransientFailure,
+                HttpStatusCode = statusCode,
                 ErrorCode = code,
             };
         }
