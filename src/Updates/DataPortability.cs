@@ -201,7 +201,8 @@ namespace Updates
         {
             get
             {
-                return r2BaseUrl.Value;
+                // INQUIRYAPP_UPDATE_URL, when set, points the updates at another host.
+                return Environment.GetEnvironmentVariable("INQUIRYAPP_UPDATE_URL") ?? r2BaseUrl.Value;
             }
         }
 
