@@ -31,6 +31,7 @@ namespace InquiryApp
             // Font sizes
             ProductFontSizeBox.Text = Settings.Default.ProductInfoFontSize.ToString();
             SpecialPriceFontSizeBox.Text = Settings.Default.SpecialPriceFontSize.ToString();
+            ServerIpBox.Text = Settings.Default.ServerIp;
             // The stored rate is clamped to the slider's -10..10 range so an out-of-range saved
             // value cannot push the slider past its ends.
             SpeechRateSlider.Value = NormalizeSpeechRate(Settings.Default.SpeechRate);
@@ -177,6 +178,8 @@ namespace InquiryApp
                 var c = Color.FromName(spSel.Tag.ToString());
                 if (c.IsKnownColor || c.A != 0) Settings.Default.SpecialPriceColor = c;
             }
+
+            Settings.Default.ServerIp = ServerIpBox.Text.Trim();
 
             // Speech Settings
             if (VoiceCombo.SelectedItem is VoiceItem voice)

@@ -62,5 +62,16 @@ namespace InquiryApp.Properties
             get { return (int)this["SpeechRate"]; }
             set { this["SpeechRate"] = value; }
         }
+
+        /// <summary>
+        /// The shop's SQL Server, as a host name or address, that product codes are looked up in.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("localhost")]
+        public string ServerIp
+        {
+            get { return (string)this["ServerIp"]; }
+            set { this["ServerIp"] = value; }
+        }
     }
 }
