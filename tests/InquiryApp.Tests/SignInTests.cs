@@ -31,14 +31,19 @@ namespace InquiryApp.Tests
 
         private static JArray SessionRows(DateTime expireAt, string appId = null)
         {
-            return new JArray(new JObject
+            return new JArray(SessionRow(41, expireAt, appId ?? SecretConfig.SupabaseAppId));
+        }
+
+        private static JObject SessionRow(long id, DateTime expireAt, string appId)
+        {
+            return new JObject
             {
-                [StringTable.GetString394()] = 41,
+                [StringTable.GetString394()] = id,
                 [StringTable.GetString395()] = "user-1",
-                [StringTable.GetString113()] = appId ?? SecretConfig.SupabaseAppId,
+                [StringTable.GetString113()] = appId,
                 [StringTable.GetString118()] = expireAt,
                 [StringTable.GetString398()] = "Corner Shop"
-            });
+            };
         }
 
         private static JObject ClaimAnswer(long deviceSessionId)
@@ -132,14 +137,23 @@ namespace InquiryApp.Tests
         }
 
         [Fact]
-        public async Task AnExpiredMembershipIsStillReturnedAndReadsAsExpired()
+        public async Task AnUnexpiredMembershipIsPreferredAndAnExpiredOneReadsAsExpired()
         {
-            var backend = new FakeBackend().Answer(HttpStatusCode.OK, SessionRows(DateTime.UtcNow.AddDays(-1)));
+            string appId = SecretConfig.SupabaseAppId;
+            var backend = new FakeBackend()
+                .Answer(HttpStatusCode.OK, new JArray(
+                    SessionRow(40, DateTime.UtcNow.AddDays(-1), appId),
+                    SessionRow(41, DateTime.UtcNow.AddDays(1), appId)))
+                .Answer(HttpStatusCode.OK, SessionRows(DateTime.UtcNow.AddDays(-1)));
+            SupabaseClient client = backend.Client();
 
-            SessionInfo session = await backend.Client().GetInquirySessionAsync("user-1", "access-1");
+            SessionInfo current = await client.GetInquirySessionAsync("user-1", "access-1");
+            SessionInfo expired = await client.GetInquirySessionAsync("user-1", "access-1");
 
-            Assert.NotNull(session);
-            Assert.True(session.IsExpired);
+            Assert.Equal(41, current.UserSessionId);
+            Assert.False(current.IsExpired);
+            Assert.NotNull(expired);
+            Assert.True(expired.IsExpired);
         }
 
         [Fact]

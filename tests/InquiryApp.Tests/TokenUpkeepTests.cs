@@ -1,7 +1,9 @@
 using System;
 using System.Net;
+using System.Text;
 using System.Threading.Tasks;
 using Localization;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -55,19 +57,39 @@ namespace InquiryApp.Tests
         }
 
         [Fact]
-        public async Task ARejectedRefreshTokenIsAPermanentFailureAndKeepsTheOldPair()
+        public void WithoutAnExpiryInTheSignInTheTokensOwnExpiryIsUsed()
+        {
+            DateTime expiresAt = DateTime.UtcNow.AddHours(1);
+            byte[] claims = Encoding.UTF8.GetBytes(new JObject
+            {
+                [StringTable.GetString120()] = new DateTimeOffset(expiresAt).ToUnixTimeSeconds(),
+                ["sub"] = "user-1"
+            }.ToString(Formatting.None));
+            string payload = Convert.ToBase64String(claims).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+
+            CurrentSessionManager.SetSession(
+                new SessionInfo { UserId = "user-1" },
+                new AuthResult { Success = true, AccessToken = "eyJhbGciOiJIUzI1NiJ9." + payload + ".signature", RefreshToken = "refresh-1" });
+
+            Assert.InRange(CurrentSessionManager.AccessTokenExpiresAt.Value, expiresAt.AddSeconds(-1), expiresAt);
+        }
+
+        [Fact]
+        public async Task ARejectedRefreshTokenIsAPermanentFailureAndOtherRefusalsAreTransient()
         {
             SignIn(DateTime.UtcNow.AddSeconds(2));
-            var backend = new FakeBackend().Answer(HttpStatusCode.BadRequest, new JObject
-            {
-                [StringTable.GetString124()] = StringTable.GetString132()
-            });
+            var backend = new FakeBackend()
+                .Answer(HttpStatusCode.BadRequest, new JObject { [StringTable.GetString124()] = StringTable.GetString132() })
+                .Answer(HttpStatusCode.ServiceUnavailable, new JObject());
 
-            AuthResult result = await CurrentSessionManager.EnsureFreshAccessTokenAsync(backend.Client());
+            AuthResult rejected = await CurrentSessionManager.EnsureFreshAccessTokenAsync(backend.Client());
+            AuthResult unavailable = await CurrentSessionManager.EnsureFreshAccessTokenAsync(backend.Client());
 
-            Assert.False(result.Success);
-            Assert.False(result.IsTransientFailure);
-            Assert.Equal(StringTable.GetString430(), result.Error);
+            Assert.False(rejected.Success);
+            Assert.False(rejected.IsTransientFailure);
+            Assert.Equal(StringTable.GetString430(), rejected.Error);
+            Assert.True(unavailable.IsTransientFailure);
+            Assert.Equal(StringTable.GetString429(), unavailable.Error);
             Assert.Equal("access-1", CurrentSessionManager.AccessToken);
         }
 
