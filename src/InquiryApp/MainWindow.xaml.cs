@@ -337,7 +337,8 @@ namespace InquiryApp
             _session = null;
             if (session != null)
             {
-                // Run away from the UI thread so that waiting here cannot block the release.
+                // The release runs on a worker thread: its awaits must not wait for the UI thread
+                // that this Wait blocks.
                 Task.Run(() => ReleaseSeatAsync(session)).Wait(TimeSpan.FromSeconds(6));
             }
 
