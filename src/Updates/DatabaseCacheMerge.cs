@@ -105,9 +105,13 @@ namespace Updates
                 var serverFile = serverFiles[i];
                 try
                 {
-                    // An existing file is deleted and uploaded again under the same id, so the
-                    // counts are bumped before the copy. A failed upload has still been counted,
-                    // and in the update case the old copy is already gone.
+                    // The server copy is read in full first, so a copy that cannot be read leaves
+                    // an existing file in place and uncounted. An existing file is then deleted
+                    // and uploaded again under the same id. The counts are bumped before the
+                    // upload, so a failed upload has still been counted.
+                    var stream = new MemoryStream();
+                    downloadedDb.FileStorage.Download(serverFile.Id, stream);
+                    stream.Position = 0;
                     if (cachedDb.FileStorage.Exists(serverFile.Id))
                     {
                         cachedDb.FileStorage.Delete(serverFile.Id);
@@ -118,10 +122,7 @@ namespace Updates
                         result.FilesAdded++;
                     }
 
-                    using (var stream = downloadedDb.FileStorage.OpenRead(serverFile.Id))
-                    {
-                        cachedDb.FileStorage.Upload(serverFile.Id, serverFile.Filename, stream);
-                    }
+                    cachedDb.FileStorage.Upload(serverFile.Id, serverFile.Filename, stream);
                 }
                 catch (Exception ex)
                 {

@@ -130,6 +130,35 @@ namespace InquiryApp.Tests
         }
 
         [Fact]
+        public void APosterWhoseDownloadedCopyCannotBeReadKeepsItsCachedCopyAndIsNotCounted()
+        {
+            string cached = Path.Combine(_home.Root, "cached.db");
+            string downloaded = Path.Combine(_home.Root, "downloaded.db");
+            WriteGallery(cached, ("poster-1", "old"));
+            using (var db = new LiteDatabase(new ConnectionString { Filename = downloaded, Password = SecretConfig.LiteDbPassword }))
+            {
+                db.FileStorage.Upload("poster-1", "poster-1.png", new MemoryStream(new byte[300000]));
+            }
+
+            // A damaged page in the middle of the new poster's data: reading it fails.
+            using (var file = new FileStream(downloaded, FileMode.Open))
+            {
+                file.Position = 20 * 8192;
+                file.Write(new byte[8192], 0, 8192);
+            }
+
+            SyncResult result = new SyncService().MergeDatabases(cached, downloaded);
+
+            Assert.Equal(0, result.FilesUpdated);
+            using (var db = new LiteDatabase(new ConnectionString { Filename = cached, Password = SecretConfig.LiteDbPassword }))
+            using (var poster = new MemoryStream())
+            {
+                db.FileStorage.Download("poster-1", poster);
+                Assert.Equal("old", Encoding.UTF8.GetString(poster.ToArray()));
+            }
+        }
+
+        [Fact]
         public void TheMergeRefusesATruncatedDownloadAndMissingFiles()
         {
             string cached = Path.Combine(_home.Root, "cached.db");
