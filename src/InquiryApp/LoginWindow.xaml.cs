@@ -164,11 +164,13 @@ namespace InquiryApp
 
                 if (string.IsNullOrWhiteSpace(email))
                 {
+                    ShowError(StringTable.GetString354());
                     return LoginOutcome.Failure(StringTable.GetString354());
                 }
 
                 if (string.IsNullOrWhiteSpace(password))
                 {
+                    ShowError(StringTable.GetString355());
                     return LoginOutcome.Failure(StringTable.GetString355());
                 }
 
@@ -200,7 +202,7 @@ namespace InquiryApp
 
                 return result;
             }
-            catch (OperationCanceledException)
+            catch (OperationCanceledException) when (cancellation.IsCancellationRequested)
             {
                 return LoginOutcome.Failure(StringTable.GetString332());
             }
