@@ -398,7 +398,7 @@ namespace Updates
             if (p.Patches != null) result.AddRange(p.Patches.Where(patch => patch != null && !string.IsNullOrWhiteSpace(patch.Version) && !string.IsNullOrWhiteSpace(patch.File)));
             if (!string.IsNullOrWhiteSpace(p.File) && !string.IsNullOrWhiteSpace(p.Version) && !result.Any(q => string.Equals(q.Version, p.Version, StringComparison.OrdinalIgnoreCase)))
                 result.Add(new DatabasePatch { Version = p.Version, File = p.File, Description = p.Description });
-            return result.OrderBy(a => ParseVersionNumber(a.Version)).ThenBy(a => a.Version, StringComparer.OrdinalIgnoreCase).ToList();
+            return result.OrderBy(a => ParseVersionNumber(a.Version)).ThenBy(a => Version.TryParse(a.Version, out var version) ? version : null).ThenBy(a => a.Version, StringComparer.OrdinalIgnoreCase).ToList();
         }
 
         private VersionInfo LoadLocalVersion()
