@@ -163,41 +163,41 @@ namespace Updates
             return result;
         }
 
-        private async Task<bool> ApplyPatchAsync(string p, string q, string r, bool s)
+        private async Task<bool> ApplyPatchAsync(string baseUrl, string file, string patchVersion, bool isFullDatabase)
         {
-            if (string.IsNullOrWhiteSpace(q))
+            if (string.IsNullOrWhiteSpace(file))
             {
                 return false;
             }
 
-            var version = string.IsNullOrWhiteSpace(r) ? DateTime.UtcNow.ToString(StringTable.GetString316()) : r.Trim();
-            var v = Path.Combine(downloadFolder, q);
-            var w = Path.Combine(downloadFolder, StringTable.GetString317() + version + StringTable.GetString048());
-            if (!IsInsideDownloadFolder(v) || !IsInsideDownloadFolder(w))
+            var version = string.IsNullOrWhiteSpace(patchVersion) ? DateTime.UtcNow.ToString(StringTable.GetString316()) : patchVersion.Trim();
+            var downloadPath = Path.Combine(downloadFolder, file);
+            var databaseFilePath = Path.Combine(downloadFolder, StringTable.GetString317() + version + StringTable.GetString048());
+            if (!IsInsideDownloadFolder(downloadPath) || !IsInsideDownloadFolder(databaseFilePath))
             {
                 return false;
             }
 
             try
             {
-                var url = CombineUrl(p, q);
+                var url = CombineUrl(baseUrl, file);
                 WriteLog(StringTable.GetString318() + url);
-                ReportStatus(StringTable.GetString319() + DescribeFile(q) + StringTable.GetString320());
-                if (!await DownloadFileAsync(url, v)) return false;
+                ReportStatus(StringTable.GetString319() + DescribeFile(file) + StringTable.GetString320());
+                if (!await DownloadFileAsync(url, downloadPath)) return false;
 
-                ReportStatus(StringTable.GetString321() + DescribeFile(q) + StringTable.GetString320());
-                w = ExtractDatabase(v, w);
+                ReportStatus(StringTable.GetString321() + DescribeFile(file) + StringTable.GetString320());
+                databaseFilePath = ExtractDatabase(downloadPath, databaseFilePath);
                 lock (PosterDataStore.SyncLock)
                 {
                     var databasePath = GetDatabasePath();
-                    if (s)
+                    if (isFullDatabase)
                     {
                         ReportStatus(StringTable.GetString322() + version + StringTable.GetString320());
-                        return ReplaceDatabase(databasePath, w);
+                        return ReplaceDatabase(databasePath, databaseFilePath);
                     }
 
                     ReportStatus(StringTable.GetString323() + version + StringTable.GetString320());
-                    var result = new SyncService(progress => ReportSyncProgress(version, progress)).MergeDatabases(databasePath, w);
+                    var result = new SyncService(progress => ReportSyncProgress(version, progress)).MergeDatabases(databasePath, databaseFilePath);
                     if (!result.Success)
                     {
                         WriteLog(StringTable.GetString324() + result.Error);
@@ -210,22 +210,22 @@ namespace Updates
             }
             catch (Exception ex)
             {
-                WriteLog(string.Format(StringTable.GetString326(), q, ex));
+                WriteLog(string.Format(StringTable.GetString326(), file, ex));
                 return false;
             }
             finally
             {
-                TryDeleteFile(v);
-                if (File.Exists(w)) TryDeleteFile(w);
+                TryDeleteFile(downloadPath);
+                if (File.Exists(databaseFilePath)) TryDeleteFile(databaseFilePath);
             }
         }
 
-        private bool IsInsideDownloadFolder(string p)
+        private bool IsInsideDownloadFolder(string path)
         {
             try
             {
                 var root = Path.GetFullPath(downloadFolder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                return Path.GetFullPath(p).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+                return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
             }
             catch
             {
@@ -233,27 +233,27 @@ namespace Updates
             }
         }
 
-        private void ReportStatus(string p) => statusChanged?.Invoke(p);
+        private void ReportStatus(string status) => statusChanged?.Invoke(status);
 
-        private void ReportSyncProgress(string p, SyncProgress q)
+        private void ReportSyncProgress(string version, SyncProgress progress)
         {
-            if (q == null) return;
-            var phase = string.IsNullOrWhiteSpace(q.Phase) ? StringTable.GetString039() : q.Phase;
-            var current = Math.Max(q.Current, 0);
-            var total = Math.Max(q.Total, 0);
+            if (progress == null) return;
+            var phase = string.IsNullOrWhiteSpace(progress.Phase) ? StringTable.GetString039() : progress.Phase;
+            var current = Math.Max(progress.Current, 0);
+            var total = Math.Max(progress.Total, 0);
             if (total > 0)
             {
                 var percent = current * 100.0 / total;
-                ReportStatus(string.Format(StringTable.GetString040(), p, phase, current, total, percent));
+                ReportStatus(string.Format(StringTable.GetString040(), version, phase, current, total, percent));
                 return;
             }
-            ReportStatus(StringTable.GetString041() + p + StringTable.GetString042() + phase);
+            ReportStatus(StringTable.GetString041() + version + StringTable.GetString042() + phase);
         }
 
-        private static string DescribeFile(string p)
+        private static string DescribeFile(string file)
         {
-            if (string.IsNullOrWhiteSpace(p)) return StringTable.GetString043();
-            var fileName = Path.GetFileName(p);
+            if (string.IsNullOrWhiteSpace(file)) return StringTable.GetString043();
+            var fileName = Path.GetFileName(file);
             var lower = fileName.ToLowerInvariant();
             var date = ExtractDateSuffix(fileName);
             if (lower.Contains(StringTable.GetString044())) return StringTable.GetString045() + date;
@@ -261,24 +261,24 @@ namespace Updates
             return fileName;
         }
 
-        private static string ExtractDateSuffix(string p)
+        private static string ExtractDateSuffix(string fileName)
         {
-            var name = Path.GetFileNameWithoutExtension(p);
+            var name = Path.GetFileNameWithoutExtension(fileName);
             if (name.EndsWith(StringTable.GetString048(), StringComparison.OrdinalIgnoreCase)) name = Path.GetFileNameWithoutExtension(name);
             var i = name.LastIndexOf('_');
             if (i < 0 || i >= name.Length - 1) return name;
             return name.Substring(i + 1);
         }
 
-        private bool ReplaceDatabase(string p, string q)
+        private bool ReplaceDatabase(string databasePath, string newDatabasePath)
         {
-            var backup = p + StringTable.GetString049();
+            var backup = databasePath + StringTable.GetString049();
             try
             {
                 TryDeleteFile(backup);
-                if (File.Exists(p)) File.Copy(p, backup, true);
-                TryDeleteFile(p);
-                File.Move(q, p);
+                if (File.Exists(databasePath)) File.Copy(databasePath, backup, true);
+                TryDeleteFile(databasePath);
+                File.Move(newDatabasePath, databasePath);
                 TryDeleteFile(backup);
                 WriteLog(StringTable.GetString050());
                 return true;
@@ -286,46 +286,46 @@ namespace Updates
             catch (Exception ex)
             {
                 WriteLog(StringTable.GetString051() + ex.Message);
-                try { if (!File.Exists(p) && File.Exists(backup)) File.Copy(backup, p, true); } catch { }
+                try { if (!File.Exists(databasePath) && File.Exists(backup)) File.Copy(backup, databasePath, true); } catch { }
                 return false;
             }
         }
 
-        private string ExtractDatabase(string p, string q)
+        private string ExtractDatabase(string downloadPath, string targetPath)
         {
-            if (!p.EndsWith(StringTable.GetString052(), StringComparison.OrdinalIgnoreCase)) return p;
-            TryDeleteFile(q);
-            using (var archive = System.IO.Compression.ZipFile.OpenRead(p))
+            if (!downloadPath.EndsWith(StringTable.GetString052(), StringComparison.OrdinalIgnoreCase)) return downloadPath;
+            TryDeleteFile(targetPath);
+            using (var archive = System.IO.Compression.ZipFile.OpenRead(downloadPath))
             {
                 var entry = archive.Entries.FirstOrDefault(e => e.FullName.EndsWith(StringTable.GetString048(), StringComparison.OrdinalIgnoreCase));
                 if (entry == null) throw new InvalidOperationException(StringTable.GetString053());
                 using (var source = entry.Open())
-                using (var target = new FileStream(q, FileMode.Create, FileAccess.Write, FileShare.None))
+                using (var target = new FileStream(targetPath, FileMode.Create, FileAccess.Write, FileShare.None))
                     source.CopyTo(target);
             }
-            return q;
+            return targetPath;
         }
 
-        private async Task<bool> DownloadFileAsync(string p, string q)
+        private async Task<bool> DownloadFileAsync(string url, string targetPath)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(q));
-            TryDeleteFile(q);
+            Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
+            TryDeleteFile(targetPath);
             using (var client = CreateHttpClient())
-            using (var response = await client.GetAsync(p, HttpCompletionOption.ResponseHeadersRead))
+            using (var response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead))
             {
                 if (!response.IsSuccessStatusCode)
                 {
-                    WriteLog(string.Format(StringTable.GetString330(), (int)response.StatusCode, p));
+                    WriteLog(string.Format(StringTable.GetString330(), (int)response.StatusCode, url));
                     return false;
                 }
 
                 var total = response.Content.Headers.ContentLength;
                 var downloaded = 0L;
-                var fileName = Path.GetFileName(q);
+                var fileName = Path.GetFileName(targetPath);
                 var stopwatch = Stopwatch.StartNew();
                 var lastProgressUpdate = DateTime.MinValue;
                 using (var source = await response.Content.ReadAsStreamAsync())
-                using (var target = new FileStream(q, FileMode.Create, FileAccess.Write, FileShare.None))
+                using (var target = new FileStream(targetPath, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
                     var buffer = new byte[128 * 1024];
                     ReportDownloadProgress(fileName, downloaded, total, stopwatch.Elapsed);
@@ -345,7 +345,7 @@ namespace Updates
                     ReportDownloadProgress(fileName, downloaded, total, stopwatch.Elapsed);
                 }
 
-                return File.Exists(q) && new FileInfo(q).Length > 0;
+                return File.Exists(targetPath) && new FileInfo(targetPath).Length > 0;
             }
         }
 
@@ -375,13 +375,13 @@ namespace Updates
             return null;
         }
 
-        private void ReportDownloadProgress(string p, long q, long? r, TimeSpan s)
+        private void ReportDownloadProgress(string fileName, long downloadedBytes, long? totalBytes, TimeSpan elapsed)
         {
-            var seconds = Math.Max(s.TotalSeconds, 0.001);
-            var bytesPerSecond = q / seconds;
+            var seconds = Math.Max(elapsed.TotalSeconds, 0.001);
+            var bytesPerSecond = downloadedBytes / seconds;
             TimeSpan? remaining = null;
-            if (r.HasValue && r.Value > q && bytesPerSecond > 1) remaining = TimeSpan.FromSeconds((r.Value - q) / bytesPerSecond);
-            downloadProgressChanged?.Invoke(new DownloadProgress { FileName = p, DownloadedBytes = q, TotalBytes = r, BytesPerSecond = bytesPerSecond, RemainingTime = remaining });
+            if (totalBytes.HasValue && totalBytes.Value > downloadedBytes && bytesPerSecond > 1) remaining = TimeSpan.FromSeconds((totalBytes.Value - downloadedBytes) / bytesPerSecond);
+            downloadProgressChanged?.Invoke(new DownloadProgress { FileName = fileName, DownloadedBytes = downloadedBytes, TotalBytes = totalBytes, BytesPerSecond = bytesPerSecond, RemainingTime = remaining });
         }
 
         private HttpClient CreateHttpClient()
@@ -392,13 +392,13 @@ namespace Updates
             return client;
         }
 
-        private IEnumerable<DatabasePatch> GetOrderedPatches(DatabaseRelease p)
+        private IEnumerable<DatabasePatch> GetOrderedPatches(DatabaseRelease database)
         {
             var result = new List<DatabasePatch>();
-            if (p.Patches != null) result.AddRange(p.Patches.Where(patch => patch != null && !string.IsNullOrWhiteSpace(patch.Version) && !string.IsNullOrWhiteSpace(patch.File)));
-            if (!string.IsNullOrWhiteSpace(p.File) && !string.IsNullOrWhiteSpace(p.Version) && !result.Any(q => string.Equals(q.Version, p.Version, StringComparison.OrdinalIgnoreCase)))
-                result.Add(new DatabasePatch { Version = p.Version, File = p.File, Description = p.Description });
-            return result.OrderBy(a => ParseVersionNumber(a.Version)).ThenBy(a => Version.TryParse(a.Version, out var version) ? version : null).ThenBy(a => a.Version, StringComparer.OrdinalIgnoreCase).ToList();
+            if (database.Patches != null) result.AddRange(database.Patches.Where(patch => patch != null && !string.IsNullOrWhiteSpace(patch.Version) && !string.IsNullOrWhiteSpace(patch.File)));
+            if (!string.IsNullOrWhiteSpace(database.File) && !string.IsNullOrWhiteSpace(database.Version) && !result.Any(patch => string.Equals(patch.Version, database.Version, StringComparison.OrdinalIgnoreCase)))
+                result.Add(new DatabasePatch { Version = database.Version, File = database.File, Description = database.Description });
+            return result.OrderBy(patch => ParseVersionNumber(patch.Version)).ThenBy(patch => Version.TryParse(patch.Version, out var version) ? version : null).ThenBy(patch => patch.Version, StringComparer.OrdinalIgnoreCase).ToList();
         }
 
         private VersionInfo LoadLocalVersion()
@@ -408,57 +408,57 @@ namespace Updates
             return result;
         }
 
-        private VersionInfo ReadVersionFile(string p)
+        private VersionInfo ReadVersionFile(string path)
         {
-            try { return File.Exists(p) ? JsonConvert.DeserializeObject<VersionInfo>(File.ReadAllText(p)) : null; }
+            try { return File.Exists(path) ? JsonConvert.DeserializeObject<VersionInfo>(File.ReadAllText(path)) : null; }
             catch { return null; }
         }
 
         private bool HasLocalVersionFile() => File.Exists(versionFilePath) || File.Exists(legacyVersionFilePath);
 
-        private void SaveLocalVersion(VersionInfo p)
+        private void SaveLocalVersion(VersionInfo versionInfo)
         {
-            var json = JsonConvert.SerializeObject(p, Formatting.Indented);
+            var json = JsonConvert.SerializeObject(versionInfo, Formatting.Indented);
             try { File.WriteAllText(versionFilePath, json); } catch (Exception ex) { WriteLog(StringTable.GetString055() + ex.Message); }
             TryDeleteFile(legacyVersionFilePath);
         }
 
         private string GetDatabasePath() => PosterDataStore.GetWritableDatabasePath();
 
-        private string ResolveBaseUrl(string p) => string.IsNullOrWhiteSpace(p) || p.IndexOf(StringTable.GetString056(), StringComparison.OrdinalIgnoreCase) >= 0 ? SecretConfig.R2BaseUrl : p.Trim();
+        private string ResolveBaseUrl(string url) => string.IsNullOrWhiteSpace(url) || url.IndexOf(StringTable.GetString056(), StringComparison.OrdinalIgnoreCase) >= 0 ? SecretConfig.R2BaseUrl : url.Trim();
 
-        private static string CombineUrl(string p, string q)
+        private static string CombineUrl(string url, string path)
         {
-            if (string.IsNullOrWhiteSpace(p)) throw new ArgumentException(StringTable.GetString057(), StringTable.GetString058());
-            if (Uri.TryCreate(p, UriKind.Absolute, out var uri) && !string.IsNullOrEmpty(Path.GetExtension(uri.AbsolutePath)) && string.IsNullOrWhiteSpace(q)) return p;
-            var baseUrl = p.TrimEnd('/');
-            var encoded = (q ?? StringTable.GetString015()).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(Uri.EscapeDataString).ToArray();
+            if (string.IsNullOrWhiteSpace(url)) throw new ArgumentException(StringTable.GetString057(), StringTable.GetString058());
+            if (Uri.TryCreate(url, UriKind.Absolute, out var uri) && !string.IsNullOrEmpty(Path.GetExtension(uri.AbsolutePath)) && string.IsNullOrWhiteSpace(path)) return url;
+            var baseUrl = url.TrimEnd('/');
+            var encoded = (path ?? StringTable.GetString015()).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(Uri.EscapeDataString).ToArray();
             return baseUrl + StringTable.GetString026() + string.Join(StringTable.GetString026(), encoded);
         }
 
-        private static string FirstNonEmpty(params string[] values) => values?.FirstOrDefault(p => !string.IsNullOrWhiteSpace(p))?.Trim();
+        private static string FirstNonEmpty(params string[] values) => values?.FirstOrDefault(value => !string.IsNullOrWhiteSpace(value))?.Trim();
 
-        private static bool IsNewer(string p, string q)
+        private static bool IsNewer(string current, string candidate)
         {
-            if (string.IsNullOrWhiteSpace(q)) return false;
-            if (string.IsNullOrWhiteSpace(p)) return true;
-            if (int.TryParse(p, out var local) && int.TryParse(q, out var remote)) return remote > local;
-            if (Version.TryParse(p, out var localVersion) && Version.TryParse(q, out var remoteVersion)) return remoteVersion.CompareTo(localVersion) > 0;
-            return string.Compare(q, p, StringComparison.OrdinalIgnoreCase) > 0;
+            if (string.IsNullOrWhiteSpace(candidate)) return false;
+            if (string.IsNullOrWhiteSpace(current)) return true;
+            if (int.TryParse(current, out var local) && int.TryParse(candidate, out var remote)) return remote > local;
+            if (Version.TryParse(current, out var localVersion) && Version.TryParse(candidate, out var remoteVersion)) return remoteVersion.CompareTo(localVersion) > 0;
+            return string.Compare(candidate, current, StringComparison.OrdinalIgnoreCase) > 0;
         }
 
-        private static int ParseVersionNumber(string p) => int.TryParse(p, out var result) ? result : int.MaxValue;
+        private static int ParseVersionNumber(string version) => int.TryParse(version, out var result) ? result : int.MaxValue;
 
-        private static void TryDeleteFile(string p)
+        private static void TryDeleteFile(string path)
         {
-            try { if (File.Exists(p)) File.Delete(p); } catch { }
+            try { if (File.Exists(path)) File.Delete(path); } catch { }
         }
 
-        private void WriteLog(string p)
+        private void WriteLog(string message)
         {
             try
             {
-                File.AppendAllText(logFilePath, string.Format(StringTable.GetString029(), DateTime.Now, p));
+                File.AppendAllText(logFilePath, string.Format(StringTable.GetString029(), DateTime.Now, message));
             }
             catch { }
         }
