@@ -136,7 +136,7 @@ namespace InquiryApp
                 generation).ConfigureAwait(true);
         }
 
-        private async Task<LoginOutcome> TrySignInAsync(string email, string password, string requestId, bool rememberMe, CancellationToken cancellation, long? attemptId = null)
+        private async Task<LoginOutcome> TrySignInAsync(string email, string password, string requestId, bool isAutomatic, CancellationToken cancellation, long? attemptId = null)
         {
             // An automatic attempt passes no attemptId, so it takes whatever generation is current
             // when it starts. A later button click increments the counter, and from then on this
@@ -174,9 +174,9 @@ namespace InquiryApp
                     return LoginOutcome.Failure(StringTable.GetString355());
                 }
 
-                // rememberMe is true only on the automatic path. That path never disables the
+                // isAutomatic is true only on the automatic path. That path never disables the
                 // button, so a manual click stays possible during retries.
-                if (!rememberMe)
+                if (!isAutomatic)
                 {
                     signInButton.IsEnabled = false;
                     statusText.Text = StringTable.GetString356();
@@ -189,12 +189,12 @@ namespace InquiryApp
                 // still return their outcome to the caller.
                 if (operationGeneration == Interlocked.Read(ref _signInGeneration) && !cancellation.IsCancellationRequested && !_canceled)
                 {
-                    if (!result.Success && !rememberMe)
+                    if (!result.Success && !isAutomatic)
                     {
                         ShowError(result.Error ?? StringTable.GetString357());
                         statusText.Text = result.Transient ? StringTable.GetString359() : StringTable.GetString358();
                     }
-                    else if (!result.Success && rememberMe && !result.Transient)
+                    else if (!result.Success && isAutomatic && !result.Transient)
                     {
                         ShowError(result.Error ?? StringTable.GetString360());
                     }
@@ -234,7 +234,7 @@ namespace InquiryApp
             {
                 // The button is not re-enabled after a cancel, because the window is already
                 // closing.
-                if (!rememberMe && !_canceled)
+                if (!isAutomatic && !_canceled)
                 {
                     signInButton.IsEnabled = true;
                 }
