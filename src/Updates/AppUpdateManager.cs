@@ -19,7 +19,7 @@ namespace Updates
 
         private readonly string _downloadFolder;
 
-        public event Action<DownloadProgress2> DownloadProgressChanged;
+        public event Action<InstallerDownloadProgress> DownloadProgressChanged;
         public event Action<string> StatusChanged;
 
         public UpdateManager()
@@ -471,7 +471,7 @@ namespace Updates
                     (totalBytes.Value - downloadedBytes) / speed);
             }
 
-            DownloadProgressChanged?.Invoke(new DownloadProgress2
+            DownloadProgressChanged?.Invoke(new InstallerDownloadProgress
             {
                 FileName = fileName,
                 Version = version,
@@ -574,7 +574,7 @@ namespace Updates
         }
     }
 
-    internal sealed class DownloadProgress2
+    internal sealed class InstallerDownloadProgress
     {
         public string FileName { get; set; }
         public string Version { get; set; }
