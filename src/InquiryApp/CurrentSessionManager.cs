@@ -1,6 +1,5 @@
 using Updates;
 using System;
-using System.Linq;
 using System.Threading.Tasks;
 
 namespace InquiryApp

@@ -1,8 +1,3 @@
-using System.Net.Http;
-using System.Net.NetworkInformation;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-
 namespace InquiryApp
 {
     /// <summary>

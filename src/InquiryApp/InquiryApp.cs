@@ -1,25 +1,5 @@
 using System;
-using System.Net;
-using System.Net.Http;
-using System.Security.Cryptography;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Media;
-using System.Windows.Media.Animation;
-using System.Windows.Shapes;
-using Microsoft.Win32;
-using Newtonsoft.Json;
-using System.Windows.Media.Effects;
-using Clipboard = System.Windows.Clipboard;
-using Rectangle = System.Windows.Shapes.Rectangle;
-using Color = System.Windows.Media.Color;
-using Brush = System.Windows.Media.Brush;
-using Brushes = System.Windows.Media.Brushes;
-using FontFamily = System.Windows.Media.FontFamily;
-using IDataObject = System.Windows.IDataObject;
-using DataFormats = System.Windows.DataFormats;
-using LiteDB;
 using Updates;
 using Localization;
 

@@ -129,7 +129,7 @@ namespace InquiryApp
                     {
                         Description = reader.GetString(0),
                         Price = reader.GetDecimal(1),
-                        SpecialPrice = reader.IsDBNull(2) ? (decimal?)null : reader.GetDecimal(2)
+                        SpecialPrice = reader.IsDBNull(2) ? null : reader.GetDecimal(2)
                     };
                 }
             }

@@ -28,7 +28,7 @@ namespace InquiryApp
         /// </summary>
         public DateTime? LocalExpireAt => ExpireAt.HasValue
             ? NormalizeToUtc(ExpireAt.Value).ToLocalTime()
-            : (DateTime?)null;
+            : null;
 
         private static DateTime NormalizeToUtc(DateTime value)
         {

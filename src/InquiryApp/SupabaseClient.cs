@@ -680,7 +680,7 @@ namespace InquiryApp
                 var expSeconds = JObject.Parse(json)[StringTable.GetString120()]?.Value<long>() ?? 0;
                 // A missing, zero or negative exp claim gives null, not the Unix epoch. Any decode
                 // or parse failure also ends in null.
-                return expSeconds <= 0 ? (DateTime?)null : DateTimeOffset.FromUnixTimeSeconds(expSeconds).UtcDateTime;
+                return expSeconds <= 0 ? null : DateTimeOffset.FromUnixTimeSeconds(expSeconds).UtcDateTime;
             }
             catch
             {
