@@ -48,8 +48,7 @@ namespace InquiryApp
             foreach (ComboBoxItem item in ProductColorCombo.Items)
             {
                 string key = item.Tag.ToString();
-                Color c2 = Color.FromName(key ?? string.Empty);
-                if (c2.ToArgb() == currentProductArgb)
+                if (Color.FromName(key ?? string.Empty).ToArgb() == currentProductArgb)
                 {
                     ProductColorCombo.SelectedItem = item;
                     break;
