@@ -6,23 +6,11 @@ namespace Updates
         /// Version starts from a string-table value rather than null, so it has a value when the
         /// JSON omits "version".
         /// </summary>
-        private string version = Localization.StringTable.GetString054();
-
         [Newtonsoft.Json.JsonProperty("version")]
-        public string Version
-        {
-            get { return this.version; }
-            set { this.version = value; }
-        }
+        public string Version { get; set; } = Localization.StringTable.GetString054();
 
         [Newtonsoft.Json.JsonProperty("last_update")]
-        public string LastUpdate
-        {
-            get { return this.lastUpdate; }
-            set { this.lastUpdate = value; }
-        }
-
-        private string lastUpdate;
+        public string LastUpdate { get; set; }
     }
 
     /// <summary>
@@ -31,38 +19,18 @@ namespace Updates
     /// </summary>
     internal sealed class UpdateStatus
     {
-        public bool Updated
-        {
-            get { return this.updated; }
-            set { this.updated = value; }
-        }
+        public bool Updated { get; set; }
 
         public string Version { get; set; }
 
-        public string LastUpdate
-        {
-            get { return this.lastUpdate; }
-            set { this.lastUpdate = value; }
-        }
+        public string LastUpdate { get; set; }
 
-        public string Error
-        {
-            get { return this.error; }
-            set { this.error = value; }
-        }
-
-        private bool updated;
-        private string lastUpdate;
-        private string error;
+        public string Error { get; set; }
     }
 
     internal sealed class DownloadProgress
     {
-        public string FileName
-        {
-            get { return this.fileName; }
-            set { this.fileName = value; }
-        }
+        public string FileName { get; set; }
 
         public long DownloadedBytes { get; set; }
 
@@ -79,7 +47,5 @@ namespace Updates
         /// total.
         /// </summary>
         public System.TimeSpan? RemainingTime { get; set; }
-
-        private string fileName;
     }
 }
