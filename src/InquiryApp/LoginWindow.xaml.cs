@@ -373,9 +373,9 @@ namespace InquiryApp
         {
             // Timeout (408), too early (425), rate-limited (429) and any 5xx status count as
             // retryable. For example, 503 is retried and 404 is final.
-            return statusCode == 408
+            return statusCode == (int)System.Net.HttpStatusCode.RequestTimeout
                 || statusCode == 425
-                || statusCode == 429
+                || statusCode == (int)System.Net.HttpStatusCode.TooManyRequests
                 || statusCode >= 500;
         }
 

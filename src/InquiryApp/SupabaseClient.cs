@@ -728,7 +728,7 @@ namespace InquiryApp
             {
                 case (int)HttpStatusCode.RequestTimeout:
                 case 425:
-                case 429:
+                case (int)HttpStatusCode.TooManyRequests:
                     return true;
                 default:
                     return statusCode >= 500;
@@ -745,7 +745,7 @@ namespace InquiryApp
                 return HeartbeatFailureKind.Timeout;
             }
 
-            if (statusCode == 429)
+            if (statusCode == (int)HttpStatusCode.TooManyRequests)
             {
                 return HeartbeatFailureKind.RateLimited;
             }
