@@ -43,7 +43,7 @@ namespace InquiryApp
                     // several processors or boards still give one stable value.
                     foreach (System.Management.ManagementBaseObject mo in searcher.Get())
                     {
-                        string value = ((System.Management.ManagementObject)mo)[propertyName]?.ToString();
+                        string value = mo[propertyName]?.ToString();
 
                         if (!string.IsNullOrWhiteSpace(value))
                             return value.Trim();
