@@ -109,7 +109,7 @@ namespace Updates
                     // an existing file in place and uncounted. An existing file is then deleted
                     // and uploaded again under the same id. The counts are bumped before the
                     // upload, so a failed upload has still been counted.
-                    var stream = new MemoryStream();
+                    using var stream = new MemoryStream();
                     downloadedDb.FileStorage.Download(serverFile.Id, stream);
                     stream.Position = 0;
                     if (cachedDb.FileStorage.Exists(serverFile.Id))
